@@ -19,7 +19,7 @@ namespace Abgleichprogramm_Netzgeräte.Tests
 
         public void Dispose()
         {
-            if (this.form != null) this.form.Close();
+            if (this.form != null && !this.form.IsDisposed) this.form.Close();
             this.leitung.Dispose();
         }
 
@@ -48,7 +48,7 @@ namespace Abgleichprogramm_Netzgeräte.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                Form abgleich = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typ);
+                Form abgleich = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typ && !f.IsDisposed);
                 if (abgleich == null || !this.leitung.Lies().Contains("S2?\r")) return;
                 timer.Stop();
                 port = Leitung.Feld<SerialPort>(abgleich, "serialPort1");
@@ -59,6 +59,16 @@ namespace Abgleichprogramm_Netzgeräte.Tests
             Assert.Equal(this.leitung.Port, port.PortName);
             Assert.Equal(19200, port.BaudRate);
             Assert.False(port.IsOpen);
+        }
+
+        [Theory]
+        [InlineData(typeof(Form2))]
+        [InlineData(typeof(Form3))]
+        public void PortDerNichtAufgehtMeldetFehlerUndSchliesst(Type typ)
+        {
+            this.form = Leitung.Zeige(typ, this.leitung.Port + ".fehlt");
+            Leitung.Warte(() => this.form.IsDisposed);
+            Assert.Equal(new[] { "Fehler" }, this.leitung.Meldungen);
         }
 
         [Theory]
@@ -158,6 +168,7 @@ namespace Abgleichprogramm_Netzgeräte.Tests
             Assert.Equal(0, this.Wert(uEdit));
             this.leitung.Antworte("00\n\r");
             Leitung.Warte(() => this.Wert(uEdit) == 12000);
+            Assert.Equal("", Leitung.Feld<string>(this.form, "s"));
         }
 
         [Theory]

@@ -52,15 +52,21 @@ namespace Abgleichprogramm_Netzgeräte.Tests
             get { return this.ordner + "/programm"; }
         }
 
-        /// <summary>Opens a calibration form as Form1 does, and waits for its first tick.</summary>
+        /// <summary>Opens a calibration form on the line as Form1 does, and waits for its first tick.</summary>
         public Form Oeffne(Type typ)
         {
+            Form form = Zeige(typ, this.Port);
+            this.WarteAuf("S2?\r");
+            return form;
+        }
+
+        public static Form Zeige(Type typ, string port)
+        {
             Type globalRef = typeof(Form1).Assembly.GetType("Abgleichprogramm_Netzgeräte.GlobalRef");
-            globalRef.GetField("com_port").SetValue(null, this.Port);
+            globalRef.GetField("com_port").SetValue(null, port);
             globalRef.GetField("baudrate").SetValue(null, 9600);
             Form form = (Form)Activator.CreateInstance(typ);
             form.Show();
-            this.WarteAuf("S2?\r");
             return form;
         }
 
