@@ -178,7 +178,8 @@ namespace Abgleichprogramm_Netzgeräte
 
         /// <summary>
         /// Key code 13 is Enter. The command is appended only when the stored field already equals
-        /// the control's value. Each command and query ends with a carriage return.
+        /// the control's value; ig and p keep the device's value, ten times what the edit shows.
+        /// Each command and query ends with a carriage return.
         /// </summary>
         private void numericEdit1_KeyUp(object sender, KeyEventArgs e)
         {
