@@ -48,17 +48,17 @@ internal static class Netzgeraet
 
     private static string Antwort(string befehl)
     {
-        string name;
         int gleich = befehl.IndexOf('=');
-        if (gleich > 0 && Werte.ContainsKey(befehl.Substring(0, gleich)))
+        string name = gleich > 0 ? befehl.Substring(0, gleich) : null;
+        if (name != null && Werte.ContainsKey(name))
         {
-            Werte[befehl.Substring(0, gleich)] = befehl.Substring(gleich + 1);
+            Werte[name] = befehl.Substring(gleich + 1);
             return "";
         }
         if (!befehl.EndsWith("?")) return "Befehl unbekannt\n\r";
         name = befehl.Substring(0, befehl.Length - 1);
-        if (name.StartsWith("Temperatur") && Werte.ContainsKey(name)) return name + "= " + Werte[name] + "\n\r";
-        if (Werte.ContainsKey(name)) return name + "=" + Werte[name] + "\n\r";
+        // The device answers the temperatures with a blank after "=".
+        if (Werte.ContainsKey(name)) return name + (name.StartsWith("Temperatur") ? "= " : "=") + Werte[name] + "\n\r";
         if (Istwerte.ContainsKey(name)) return name + "=" + Werte[Istwerte[name]] + "\n\r";
         return "Befehl unbekannt\n\r";
     }
