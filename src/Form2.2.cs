@@ -77,11 +77,14 @@ namespace Abgleichprogramm_Netzgeräte
         }
 
         /// <summary>
-        /// A setpoint changed by the user goes out as its KeyUp handler sends it; the parser
-        /// detaches these handlers while it shows a value read back.
+        /// A setpoint changed by the user goes out with its readback query; Enter on an unchanged
+        /// value sends it again through the KeyUp handler. The parser detaches these handlers while
+        /// it shows a value read back.
         /// </summary>
         private void numericEdit1_ValueChanged(object sender, EventArgs e)
         {
+            // Each command ends in a carriage return, and the set is followed by its readback
+            // query, so the reply shows the value the device took.
             this.s_senden = this.s_senden + "Id=" + this.numericEdit1.Value.ToString() + "\rId?\r";
         }
 
@@ -92,6 +95,8 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit16_ValueChanged(object sender, EventArgs e)
         {
+            // Ug goes out times ten, e.g. 2.5 is sent as "Ug=25"; U is queried too because it
+            // is read back alongside Ug.
             this.s_senden = this.s_senden + "Ug=" + (this.numericEdit16.Value * 10.0).ToString() + "\rUg?\rU?\r";
         }
 
@@ -102,11 +107,13 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit4_ValueChanged(object sender, EventArgs e)
         {
+            // Ug is read back with U, mirroring the Ug handler.
             this.s_senden = this.s_senden + "U=" + this.numericEdit4.Value.ToString() + "\rU?\rUg?\r";
         }
 
         private void numericEdit6_ValueChanged(object sender, EventArgs e)
         {
+            // P is sent times ten, e.g. 12.3 becomes "P=123".
             this.s_senden = this.s_senden + "P=" + (this.numericEdit6.Value * 10.0).ToString() + "\rP?\r";
         }
 
@@ -209,9 +216,7 @@ namespace Abgleichprogramm_Netzgeräte
         {
             if ((e.KeyValue == 0x0d) && (this.id == this.numericEdit1.Value))
             {
-                // Each command ends in a carriage return, and the set is followed by its readback
-                // query, so the reply shows the value the device took.
-                this.s_senden = this.s_senden + "Id=" + this.numericEdit1.Value.ToString() + "\rId?\r";
+                this.numericEdit1_ValueChanged(sender, e);
             }
         }
 
@@ -219,7 +224,7 @@ namespace Abgleichprogramm_Netzgeräte
         {
             if ((e.KeyValue == 0x0d) && (this.um == this.numericEdit15.Value))
             {
-                this.s_senden = this.s_senden + "Um=" + this.numericEdit15.Value.ToString() + "\rUm?\r";
+                this.numericEdit15_ValueChanged(sender, e);
             }
         }
 
@@ -227,9 +232,7 @@ namespace Abgleichprogramm_Netzgeräte
         {
             if ((e.KeyValue == 0x0d) && (this.ug / 10.0 == this.numericEdit16.Value))
             {
-                // Ug goes out times ten, e.g. 2.5 is sent as "Ug=25"; U is queried too because it
-                // is read back alongside Ug.
-                this.s_senden = this.s_senden + "Ug=" + (this.numericEdit16.Value * 10.0).ToString() + "\rUg?\rU?\r";
+                this.numericEdit16_ValueChanged(sender, e);
             }
         }
 
@@ -237,7 +240,7 @@ namespace Abgleichprogramm_Netzgeräte
         {
             if ((e.KeyValue == 0x0d) && (this.ista == this.numericEdit3.Value))
             {
-                this.s_senden = this.s_senden + "Is=" + this.numericEdit3.Value.ToString() + "\rIs?\r";
+                this.numericEdit3_ValueChanged(sender, e);
             }
         }
 
@@ -245,8 +248,7 @@ namespace Abgleichprogramm_Netzgeräte
         {
             if ((e.KeyValue == 0x0d) && (this.u == this.numericEdit4.Value))
             {
-                // Ug is read back with U, mirroring the Ug handler.
-                this.s_senden = this.s_senden + "U=" + this.numericEdit4.Value.ToString() + "\rU?\rUg?\r";
+                this.numericEdit4_ValueChanged(sender, e);
             }
         }
 
@@ -254,8 +256,7 @@ namespace Abgleichprogramm_Netzgeräte
         {
             if ((e.KeyValue == 0x0d) && (this.p / 10.0 == this.numericEdit6.Value))
             {
-                // P is sent times ten, e.g. 12.3 becomes "P=123".
-                this.s_senden = this.s_senden + "P=" + (this.numericEdit6.Value * 10.0).ToString() + "\rP?\r";
+                this.numericEdit6_ValueChanged(sender, e);
             }
         }
     }

@@ -73,7 +73,8 @@ namespace Abgleichprogramm_Netzgeräte
         }
 
         /// <summary>
-        /// A setpoint changed by the user goes out as its KeyUp handler sends it.
+        /// A setpoint changed by the user goes out with its readback query; Enter on an unchanged
+        /// value sends it again through the KeyUp handler.
         /// </summary>
         private void numericEdit1_ValueChanged(object sender, EventArgs e)
         {
@@ -184,36 +185,36 @@ namespace Abgleichprogramm_Netzgeräte
         private void numericEdit1_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13 && u == numericEdit1.Value)
-                s_senden = s_senden + "U=" + numericEdit1.Value.ToString() + "\rU?\r";
+                numericEdit1_ValueChanged(sender, e);
         }
         private void numericEdit3_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13 && um == numericEdit3.Value)
-                s_senden = s_senden + "Um=" + numericEdit3.Value.ToString() + "\rUm?\r";
+                numericEdit3_ValueChanged(sender, e);
         }
 
         private void numericEdit6_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13 && p / 10.0 == numericEdit6.Value)
-                s_senden = s_senden + "P=" + (numericEdit6.Value*10).ToString() + "\rP?\r";
+                numericEdit6_ValueChanged(sender, e);
         }
 
         private void numericEdit16_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13 && ig / 10.0 == numericEdit16.Value)
-                s_senden = s_senden + "Ig=" + (numericEdit16.Value*10).ToString() + "\rIg?\rId?\r";
+                numericEdit16_ValueChanged(sender, e);
         }
 
         private void numericEdit4_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13 && id == numericEdit4.Value)
-                s_senden = s_senden + "Id=" + numericEdit4.Value.ToString() + "\rId?\rIg?\r";
+                numericEdit4_ValueChanged(sender, e);
         }
 
         private void numericEdit15_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13 && ista == numericEdit15.Value)
-                s_senden = s_senden + "Is=" + numericEdit15.Value.ToString() + "\rIs?\r";
+                numericEdit15_ValueChanged(sender, e);
         }
     }
 }
