@@ -114,31 +114,31 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            int num2;
-            string[] array = new string[99999 + 1];
-            char[] numberString = new char[999 + 1];
+            int pos;
+            string[] records = new string[100000];
+            char[] digits = new char[1000];
 
             s += this.serialPort1.ReadExisting();
             if (s.EndsWith("\n"))
             {
                 s += "\r";
             }
-            array = s.Split(new char[] { '\r' });
-            for (int j = 0; j < array.Length; j++)
+            records = s.Split('\r');
+            for (int j = 0; j < records.Length; j++)
             {
-                if (!array[j].EndsWith("\n"))
+                if (!records[j].EndsWith("\n"))
                 {
-                    s = array[j];
+                    s = records[j];
                 }
-                else if (array[j] == "Befehl unbekannt\n")
+                else if (records[j] == "Befehl unbekannt\n")
                 {
-                    MessageBox.Show("Befehl unbekannt", "Warnung", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Befehl unbekannt", "Warnung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                else if (array[j] == "EEprom_Schreibschutz=On\n")
+                else if (records[j] == "EEprom_Schreibschutz=On\n")
                 {
-                    MessageBox.Show("Abgleichwerte wurden erfolgreich gespeichert", "Abgleichwerte speichern", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Abgleichwerte wurden erfolgreich gespeichert", "Abgleichwerte speichern", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                else if (array[j] == "UgR=On\n")
+                else if (records[j] == "UgR=On\n")
                 {
                     this.radioButton1.CheckedChanged -= new EventHandler(this.radioButton1_CheckedChanged);
                     this.radioButton2.CheckedChanged -= new EventHandler(this.radioButton2_CheckedChanged);
@@ -148,7 +148,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton2.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
                     this.radioButton3.CheckedChanged += new EventHandler(this.radioButton3_CheckedChanged);
                 }
-                else if (array[j] == "UgR=Off\n")
+                else if (records[j] == "UgR=Off\n")
                 {
                     this.radioButton1.CheckedChanged -= new EventHandler(this.radioButton1_CheckedChanged);
                     this.radioButton2.CheckedChanged -= new EventHandler(this.radioButton2_CheckedChanged);
@@ -158,7 +158,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton2.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
                     this.radioButton3.CheckedChanged += new EventHandler(this.radioButton3_CheckedChanged);
                 }
-                else if (array[j] == "UgR=Auto\n")
+                else if (records[j] == "UgR=Auto\n")
                 {
                     this.radioButton1.CheckedChanged -= new EventHandler(this.radioButton1_CheckedChanged);
                     this.radioButton2.CheckedChanged -= new EventHandler(this.radioButton2_CheckedChanged);
@@ -168,7 +168,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton2.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
                     this.radioButton3.CheckedChanged += new EventHandler(this.radioButton3_CheckedChanged);
                 }
-                else if (array[j] == "IgR=On\n")
+                else if (records[j] == "IgR=On\n")
                 {
                     this.radioButton4.CheckedChanged -= new EventHandler(this.radioButton4_CheckedChanged);
                     this.radioButton5.CheckedChanged -= new EventHandler(this.radioButton5_CheckedChanged);
@@ -178,7 +178,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton5.CheckedChanged += new EventHandler(this.radioButton5_CheckedChanged);
                     this.radioButton6.CheckedChanged += new EventHandler(this.radioButton6_CheckedChanged);
                 }
-                else if (array[j] == "IgR=Off\n")
+                else if (records[j] == "IgR=Off\n")
                 {
                     this.radioButton4.CheckedChanged -= new EventHandler(this.radioButton4_CheckedChanged);
                     this.radioButton5.CheckedChanged -= new EventHandler(this.radioButton5_CheckedChanged);
@@ -188,7 +188,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton5.CheckedChanged += new EventHandler(this.radioButton5_CheckedChanged);
                     this.radioButton6.CheckedChanged += new EventHandler(this.radioButton6_CheckedChanged);
                 }
-                else if (array[j] == "IgR=Auto\n")
+                else if (records[j] == "IgR=Auto\n")
                 {
                     this.radioButton4.CheckedChanged -= new EventHandler(this.radioButton4_CheckedChanged);
                     this.radioButton5.CheckedChanged -= new EventHandler(this.radioButton5_CheckedChanged);
@@ -198,7 +198,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton5.CheckedChanged += new EventHandler(this.radioButton5_CheckedChanged);
                     this.radioButton6.CheckedChanged += new EventHandler(this.radioButton6_CheckedChanged);
                 }
-                else if (array[j] == "PgR=On\n")
+                else if (records[j] == "PgR=On\n")
                 {
                     this.radioButton7.CheckedChanged -= new EventHandler(this.radioButton7_CheckedChanged);
                     this.radioButton8.CheckedChanged -= new EventHandler(this.radioButton8_CheckedChanged);
@@ -208,7 +208,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton8.CheckedChanged += new EventHandler(this.radioButton8_CheckedChanged);
                     this.radioButton9.CheckedChanged += new EventHandler(this.radioButton9_CheckedChanged);
                 }
-                else if (array[j] == "PgR=Off\n")
+                else if (records[j] == "PgR=Off\n")
                 {
                     this.radioButton7.CheckedChanged -= new EventHandler(this.radioButton7_CheckedChanged);
                     this.radioButton8.CheckedChanged -= new EventHandler(this.radioButton8_CheckedChanged);
@@ -218,7 +218,7 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton8.CheckedChanged += new EventHandler(this.radioButton8_CheckedChanged);
                     this.radioButton9.CheckedChanged += new EventHandler(this.radioButton9_CheckedChanged);
                 }
-                else if (array[j] == "PgR=Auto\n")
+                else if (records[j] == "PgR=Auto\n")
                 {
                     this.radioButton7.CheckedChanged -= new EventHandler(this.radioButton7_CheckedChanged);
                     this.radioButton8.CheckedChanged -= new EventHandler(this.radioButton8_CheckedChanged);
@@ -228,386 +228,386 @@ namespace Abgleichprogramm_Netzgeräte
                     this.radioButton8.CheckedChanged += new EventHandler(this.radioButton8_CheckedChanged);
                     this.radioButton9.CheckedChanged += new EventHandler(this.radioButton9_CheckedChanged);
                 }
-                else if (array[j].StartsWith("Steuerung="))
+                else if (records[j].StartsWith("Steuerung="))
                 {
-                    numberString = array[j].Substring(10, array[j].Length - 11).ToCharArray();
-                    double num4 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(10, records[j].Length - 11).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num4 *= 10.0;
-                        num4 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num4 >= 0.0) && (num4 <= 65535))
+                    if ((value >= 0.0) && (value <= 65535))
                     {
-                        steuerung = (int)num4;
+                        steuerung = (int)value;
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Steuerung ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Steuerung ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("U="))
+                else if (records[j].StartsWith("U="))
                 {
-                    numberString = array[j].Substring(2, array[j].Length - 3).ToCharArray();
-                    double num5 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(2, records[j].Length - 3).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num5 *= 10.0;
-                        num5 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num5 >= 0.0) && (num5 <= 40000))
+                    if ((value >= 0.0) && (value <= 40000))
                     {
-                        u = num5;
+                        u = value;
                         this.numericEdit1.ValueChanged -= new EventHandler(this.numericEdit1_ValueChanged);
-                        this.numericEdit1.Value = num5;
+                        this.numericEdit1.Value = value;
                         this.slide1.Value = this.numericEdit1.Value / 1000.0;
                         this.numericEdit1.ValueChanged += new EventHandler(this.numericEdit1_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert U ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert U ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Um="))
+                else if (records[j].StartsWith("Um="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    double num6 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num6 *= 10.0;
-                        num6 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num6 >= 0.0) && (num6 <= 40000))
+                    if ((value >= 0.0) && (value <= 40000))
                     {
-                        um = num6;
+                        um = value;
                         this.numericEdit3.ValueChanged -= new EventHandler(this.numericEdit3_ValueChanged);
-                        this.numericEdit3.Value = num6;
+                        this.numericEdit3.Value = value;
                         this.slide2.Value = this.numericEdit3.Value / 1000.0;
                         this.numericEdit3.ValueChanged += new EventHandler(this.numericEdit3_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Um ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Um ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Id="))
+                else if (records[j].StartsWith("Id="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    double num7 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num7 *= 10.0;
-                        num7 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num7 >= 0.0) && (num7 <= 100000))
+                    if ((value >= 0.0) && (value <= 100000))
                     {
-                        id = num7;
+                        id = value;
                         this.numericEdit4.ValueChanged -= new EventHandler(this.numericEdit4_ValueChanged);
-                        this.numericEdit4.Value = num7;
+                        this.numericEdit4.Value = value;
                         this.slide3.Value = this.numericEdit4.Value / 1000.0;
                         this.numericEdit4.ValueChanged += new EventHandler(this.numericEdit4_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Id ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Id ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Is="))
+                else if (records[j].StartsWith("Is="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    double num8 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num8 *= 10.0;
-                        num8 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num8 >= 0.0) && (num8 <= 25000))
+                    if ((value >= 0.0) && (value <= 25000))
                     {
-                        ista = num8;
+                        ista = value;
                         this.numericEdit15.ValueChanged -= new EventHandler(this.numericEdit15_ValueChanged);
-                        this.numericEdit15.Value = num8;
+                        this.numericEdit15.Value = value;
                         this.slide4.Value = this.numericEdit15.Value / 1000.0;
                         this.numericEdit15.ValueChanged += new EventHandler(this.numericEdit15_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Is ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Is ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Ig="))
+                else if (records[j].StartsWith("Ig="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    double num9 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num9 *= 10.0;
-                        num9 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num9 >= 0.0) && (num9 <= 1000000))
+                    if ((value >= 0.0) && (value <= 1000000))
                     {
-                        ig = num9;
+                        ig = value;
                         this.numericEdit16.ValueChanged -= new EventHandler(this.numericEdit16_ValueChanged);
-                        this.numericEdit16.Value = num9 / 10.0;
+                        this.numericEdit16.Value = value / 10.0;
                         this.slide6.Value = this.numericEdit16.Value / 1000.0;
                         this.numericEdit16.ValueChanged += new EventHandler(this.numericEdit16_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Ig ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Ig ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("P="))
+                else if (records[j].StartsWith("P="))
                 {
-                    numberString = array[j].Substring(2, array[j].Length - 3).ToCharArray();
-                    double num10 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(2, records[j].Length - 3).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num10 *= 10.0;
-                        num10 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num10 >= 0.0) && (num10 <= 40000))
+                    if ((value >= 0.0) && (value <= 40000))
                     {
-                        p = num10;
+                        p = value;
                         this.numericEdit6.ValueChanged -= new EventHandler(this.numericEdit6_ValueChanged);
-                        this.numericEdit6.Value = num10 / 10.0;
+                        this.numericEdit6.Value = value / 10.0;
                         this.slide5.Value = this.numericEdit6.Value;
                         this.numericEdit6.ValueChanged += new EventHandler(this.numericEdit6_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert P ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert P ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Ii="))
+                else if (records[j].StartsWith("Ii="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    double num11 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num11 *= 10.0;
-                        num11 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num11 >= 0.0) && (num11 <= 100000))
+                    if ((value >= 0.0) && (value <= 100000))
                     {
-                        this.numericEdit7.Value = num11;
+                        this.numericEdit7.Value = value;
                         this.meter1.Value = this.numericEdit7.Value / 1000.0;
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Ii ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Ii ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Iig="))
+                else if (records[j].StartsWith("Iig="))
                 {
-                    numberString = array[j].Substring(4, array[j].Length - 5).ToCharArray();
-                    double num12 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(4, records[j].Length - 5).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num12 *= 10.0;
-                        num12 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num12 >= 0.0) && (num12 <= 1000000))
+                    if ((value >= 0.0) && (value <= 1000000))
                     {
-                        this.numericEdit11.Value = num12 / 10.0;
+                        this.numericEdit11.Value = value / 10.0;
                         this.meter2.Value = this.numericEdit11.Value / 1000.0;
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Iig ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Iig ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Idyn_soll_Offset="))
+                else if (records[j].StartsWith("Idyn_soll_Offset="))
                 {
-                    numberString = array[j].Substring(0x11, array[j].Length - 0x12).ToCharArray();
-                    double num13 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(17, records[j].Length - 18).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num13 *= 10.0;
-                        num13 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num13 >= 0.0) && (num13 <= 255))
+                    if ((value >= 0.0) && (value <= 255))
                     {
                         this.numericEdit13.ValueChanged -= new EventHandler(this.numericEdit13_ValueChanged);
-                        this.numericEdit13.Value = num13;
+                        this.numericEdit13.Value = value;
                         this.numericEdit13.ValueChanged += new EventHandler(this.numericEdit13_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Idyn_soll_Offset ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Idyn_soll_Offset ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Idyn_soll_Verst="))
+                else if (records[j].StartsWith("Idyn_soll_Verst="))
                 {
-                    numberString = array[j].Substring(0x10, array[j].Length - 0x11).ToCharArray();
-                    double num14 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(16, records[j].Length - 17).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num14 *= 10.0;
-                        num14 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num14 >= 0.0) && (num14 <= 0xfff))
+                    if ((value >= 0.0) && (value <= 4095))
                     {
                         this.numericEdit12.ValueChanged -= new EventHandler(this.numericEdit12_ValueChanged);
-                        this.numericEdit12.Value = num14;
+                        this.numericEdit12.Value = value;
                         this.numericEdit12.ValueChanged += new EventHandler(this.numericEdit12_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Idyn_soll_Verst ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Idyn_soll_Verst ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Ista_soll_Offset="))
+                else if (records[j].StartsWith("Ista_soll_Offset="))
                 {
-                    numberString = array[j].Substring(0x11, array[j].Length - 0x12).ToCharArray();
-                    double num15 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(17, records[j].Length - 18).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num15 *= 10.0;
-                        num15 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num15 >= 0.0) && (num15 <= 255))
+                    if ((value >= 0.0) && (value <= 255))
                     {
                         this.numericEdit14.ValueChanged -= new EventHandler(this.numericEdit14_ValueChanged);
-                        this.numericEdit14.Value = num15;
+                        this.numericEdit14.Value = value;
                         this.numericEdit14.ValueChanged += new EventHandler(this.numericEdit14_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Ista_soll_Offset ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Ista_soll_Offset ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Ista_soll_Verst="))
+                else if (records[j].StartsWith("Ista_soll_Verst="))
                 {
-                    numberString = array[j].Substring(0x10, array[j].Length - 0x11).ToCharArray();
-                    double num16 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(16, records[j].Length - 17).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num16 *= 10.0;
-                        num16 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num16 >= 0.0) && (num16 <= 0xfff))
+                    if ((value >= 0.0) && (value <= 4095))
                     {
                         this.numericEdit5.ValueChanged -= new EventHandler(this.numericEdit5_ValueChanged);
-                        this.numericEdit5.Value = num16;
+                        this.numericEdit5.Value = value;
                         this.numericEdit5.ValueChanged += new EventHandler(this.numericEdit5_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Ista_soll_Verst ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Ista_soll_Verst ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Iist_Offset="))
+                else if (records[j].StartsWith("Iist_Offset="))
                 {
-                    numberString = array[j].Substring(12, array[j].Length - 13).ToCharArray();
-                    double num17 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(12, records[j].Length - 13).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num17 *= 10.0;
-                        num17 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num17 >= 0.0) && (num17 <= 255))
+                    if ((value >= 0.0) && (value <= 255))
                     {
                         this.numericEdit10.ValueChanged -= new EventHandler(this.numericEdit10_ValueChanged);
-                        this.numericEdit10.Value = num17;
+                        this.numericEdit10.Value = value;
                         this.numericEdit10.ValueChanged += new EventHandler(this.numericEdit10_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Iist_Offset ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Iist_Offset ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Iist_Verst="))
+                else if (records[j].StartsWith("Iist_Verst="))
                 {
-                    numberString = array[j].Substring(11, array[j].Length - 12).ToCharArray();
-                    double num18 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(11, records[j].Length - 12).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num18 *= 10.0;
-                        num18 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num18 >= 0.0) && (num18 <= 0x1000))
+                    if ((value >= 0.0) && (value <= 4096))
                     {
                         this.numericEdit9.ValueChanged -= new EventHandler(this.numericEdit9_ValueChanged);
-                        this.numericEdit9.Value = num18;
+                        this.numericEdit9.Value = value;
                         this.numericEdit9.ValueChanged += new EventHandler(this.numericEdit9_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert Iist_Verst ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert Iist_Verst ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("IigO="))
+                else if (records[j].StartsWith("IigO="))
                 {
-                    numberString = array[j].Substring(5, array[j].Length - 6).ToCharArray();
-                    double num19 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(5, records[j].Length - 6).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num19 *= 10.0;
-                        num19 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num19 >= 0.0) && (num19 <= 0xffff))
+                    if ((value >= 0.0) && (value <= 65535))
                     {
                         this.numericEdit8.ValueChanged -= new EventHandler(this.numericEdit8_ValueChanged);
-                        this.numericEdit8.Value = num19;
+                        this.numericEdit8.Value = value;
                         this.numericEdit8.ValueChanged += new EventHandler(this.numericEdit8_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert IigO ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert IigO ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("IigV="))
+                else if (records[j].StartsWith("IigV="))
                 {
-                    numberString = array[j].Substring(5, array[j].Length - 6).ToCharArray();
-                    double num20 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(5, records[j].Length - 6).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num20 *= 10.0;
-                        num20 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    if ((num20 >= 0.0) && (num20 <= 8388607.0))
+                    if ((value >= 0.0) && (value <= 8388607.0))
                     {
                         this.numericEdit2.ValueChanged -= new EventHandler(this.numericEdit2_ValueChanged);
-                        this.numericEdit2.Value = num20;
+                        this.numericEdit2.Value = value;
                         this.numericEdit2.ValueChanged += new EventHandler(this.numericEdit2_ValueChanged);
                     }
                     else
                     {
-                        MessageBox.Show("Zurückgelesener Wert IigV ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Zurückgelesener Wert IigV ausserhalb des erlaubten Bereichs", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
-                else if (array[j].StartsWith("Temperatur1= "))
+                else if (records[j].StartsWith("Temperatur1= "))
                 {
-                    numberString = array[j].Substring(13, array[j].Length - 14).ToCharArray();
-                    double num21 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(13, records[j].Length - 14).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num21 *= 10.0;
-                        num21 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    MessageBox.Show("Temperatur1 = " + num21.ToString(), "Temperaturabfrage", MessageBoxButtons.OK, MessageBoxIcon.None);
+                    MessageBox.Show("Temperatur1 = " + value.ToString(), "Temperaturabfrage", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
-                else if (array[j].StartsWith("Temperatur2= "))
+                else if (records[j].StartsWith("Temperatur2= "))
                 {
-                    numberString = array[j].Substring(13, array[j].Length - 14).ToCharArray();
-                    double num22 = 0.0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(13, records[j].Length - 14).ToCharArray();
+                    double value = 0.0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num22 *= 10.0;
-                        num22 += numberString[num2] - 0x30;
+                        value *= 10.0;
+                        value += digits[pos] - '0';
                     }
-                    MessageBox.Show("Temperatur2 = " + num22.ToString(), "Temperaturabfrage", MessageBoxButtons.OK, MessageBoxIcon.None);
+                    MessageBox.Show("Temperatur2 = " + value.ToString(), "Temperaturabfrage", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
-                else if (array[j].StartsWith("S1="))
+                else if (records[j].StartsWith("S1="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    int num23 = 0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    int value = 0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num23 *= 10;
-                        num23 += numberString[num2] - 0x30;
+                        value *= 10;
+                        value += digits[pos] - '0';
                     }
-                    if ((num23 & 2) != 0)
+                    if ((value & 2) != 0)
                     {
                         this.led1.Value = true;
                     }
@@ -615,7 +615,7 @@ namespace Abgleichprogramm_Netzgeräte
                     {
                         this.led1.Value = false;
                     }
-                    if ((num23 & 4) != 0)
+                    if ((value & 4) != 0)
                     {
                         this.led5.Value = true;
                     }
@@ -623,7 +623,7 @@ namespace Abgleichprogramm_Netzgeräte
                     {
                         this.led5.Value = false;
                     }
-                    if ((num23 & 8) != 0)
+                    if ((value & 8) != 0)
                     {
                         this.led4.Value = true;
                     }
@@ -631,7 +631,7 @@ namespace Abgleichprogramm_Netzgeräte
                     {
                         this.led4.Value = false;
                     }
-                    if ((num23 & 0x10) != 0)
+                    if ((value & 16) != 0)
                     {
                         this.led3.Value = true;
                     }
@@ -639,7 +639,7 @@ namespace Abgleichprogramm_Netzgeräte
                     {
                         this.led3.Value = false;
                     }
-                    if ((num23 & 0x20) != 0)
+                    if ((value & 32) != 0)
                     {
                         this.led2.Value = true;
                     }
@@ -648,16 +648,16 @@ namespace Abgleichprogramm_Netzgeräte
                         this.led2.Value = false;
                     }
                 }
-                else if (array[j].StartsWith("S2="))
+                else if (records[j].StartsWith("S2="))
                 {
-                    numberString = array[j].Substring(3, array[j].Length - 4).ToCharArray();
-                    int num24 = 0;
-                    for (num2 = 0; num2 <= numberString.GetUpperBound(0); num2++)
+                    digits = records[j].Substring(3, records[j].Length - 4).ToCharArray();
+                    int value = 0;
+                    for (pos = 0; pos <= digits.GetUpperBound(0); pos++)
                     {
-                        num24 *= 10;
-                        num24 += numberString[num2] - 0x30;
+                        value *= 10;
+                        value += digits[pos] - '0';
                     }
-                    if ((num24 & 1) != 0)
+                    if ((value & 1) != 0)
                     {
                         this.led6.Value = true;
                     }
@@ -666,13 +666,13 @@ namespace Abgleichprogramm_Netzgeräte
                         this.led6.Value = false;
                     }
                 }
-                else if (array[j] == "Error Checksummefehler (Abgleich)\n")
+                else if (records[j] == "Error Checksummefehler (Abgleich)\n")
                 {
-                    MessageBox.Show("Bitte Beenden und Kommunikation neu aufbauen.", "Checksummenfehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Bitte Beenden und Kommunikation neu aufbauen.", "Checksummenfehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                else if (array[j] == "Error Checksummefehler (Sollwerte)\n")
+                else if (records[j] == "Error Checksummefehler (Sollwerte)\n")
                 {
-                    MessageBox.Show("Bitte Beenden und Kommunikation neu aufbauen.", "Checksummenfehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Bitte Beenden und Kommunikation neu aufbauen.", "Checksummenfehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
