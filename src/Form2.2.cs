@@ -3,7 +3,6 @@ namespace Abgleichprogramm_Netzgeräte
     using NationalInstruments.UI;
     using NationalInstruments.UI.WindowsForms;
     using System;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     public partial class Form2 : Form
@@ -209,12 +208,12 @@ namespace Abgleichprogramm_Netzgeräte
         }
 
         /// <summary>
-        /// Only Enter (key value 0x0d) queues anything, and only when the stored id equals the
+        /// Only Enter queues anything, and only when the stored id equals the
         /// field's value; the command is appended to s_senden, never sent here.
         /// </summary>
         private void numericEdit1_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 0x0d) && (this.id == this.numericEdit1.Value))
+            if ((e.KeyCode == Keys.Enter) && (this.id == this.numericEdit1.Value))
             {
                 this.numericEdit1_ValueChanged(sender, e);
             }
@@ -222,7 +221,7 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit15_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 0x0d) && (this.um == this.numericEdit15.Value))
+            if ((e.KeyCode == Keys.Enter) && (this.um == this.numericEdit15.Value))
             {
                 this.numericEdit15_ValueChanged(sender, e);
             }
@@ -230,7 +229,7 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit16_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 0x0d) && (this.ug / 10.0 == this.numericEdit16.Value))
+            if ((e.KeyCode == Keys.Enter) && (this.ug / 10.0 == this.numericEdit16.Value))
             {
                 this.numericEdit16_ValueChanged(sender, e);
             }
@@ -238,7 +237,7 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit3_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 0x0d) && (this.ista == this.numericEdit3.Value))
+            if ((e.KeyCode == Keys.Enter) && (this.ista == this.numericEdit3.Value))
             {
                 this.numericEdit3_ValueChanged(sender, e);
             }
@@ -246,7 +245,7 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit4_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 0x0d) && (this.u == this.numericEdit4.Value))
+            if ((e.KeyCode == Keys.Enter) && (this.u == this.numericEdit4.Value))
             {
                 this.numericEdit4_ValueChanged(sender, e);
             }
@@ -254,7 +253,7 @@ namespace Abgleichprogramm_Netzgeräte
 
         private void numericEdit6_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyValue == 0x0d) && (this.p / 10.0 == this.numericEdit6.Value))
+            if ((e.KeyCode == Keys.Enter) && (this.p / 10.0 == this.numericEdit6.Value))
             {
                 this.numericEdit6_ValueChanged(sender, e);
             }

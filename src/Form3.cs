@@ -178,42 +178,42 @@ namespace Abgleichprogramm_Netzgeräte
         }
 
         /// <summary>
-        /// Key code 13 is Enter. The command is appended only when the stored field already equals
+        /// On Enter the command is appended only when the stored field already equals
         /// the control's value; ig and p keep the device's value, ten times what the edit shows.
         /// Each command and query ends with a carriage return.
         /// </summary>
         private void numericEdit1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13 && u == numericEdit1.Value)
+            if (e.KeyCode == Keys.Enter && u == numericEdit1.Value)
                 numericEdit1_ValueChanged(sender, e);
         }
         private void numericEdit3_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13 && um == numericEdit3.Value)
+            if (e.KeyCode == Keys.Enter && um == numericEdit3.Value)
                 numericEdit3_ValueChanged(sender, e);
         }
 
         private void numericEdit6_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13 && p / 10.0 == numericEdit6.Value)
+            if (e.KeyCode == Keys.Enter && p / 10.0 == numericEdit6.Value)
                 numericEdit6_ValueChanged(sender, e);
         }
 
         private void numericEdit16_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13 && ig / 10.0 == numericEdit16.Value)
+            if (e.KeyCode == Keys.Enter && ig / 10.0 == numericEdit16.Value)
                 numericEdit16_ValueChanged(sender, e);
         }
 
         private void numericEdit4_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13 && id == numericEdit4.Value)
+            if (e.KeyCode == Keys.Enter && id == numericEdit4.Value)
                 numericEdit4_ValueChanged(sender, e);
         }
 
         private void numericEdit15_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13 && ista == numericEdit15.Value)
+            if (e.KeyCode == Keys.Enter && ista == numericEdit15.Value)
                 numericEdit15_ValueChanged(sender, e);
         }
     }
